@@ -6,6 +6,13 @@ using System.Security.Permissions;
 
 namespace WR930AcxLib
 {
+    [Guid("28BBCCA3-B3C3-4B65-A53F-638B3FF7B1AF")]
+    [CoClass(typeof(WR930AcxClass))]
+    [ComImport]
+    public interface WR930Acx : _DWR930Acx, _DWR930AcxEvents_Event
+    {
+    }
+
     /// <summary>
     /// Creating this class asks COM for the control by its CLSID. Events arrive through the source
     /// interface named below.
