@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace WR930
+{
+    public class TabStripButton : ToolStripButton
+    {
+    }
+}
