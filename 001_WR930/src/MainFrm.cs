@@ -33,6 +33,7 @@ namespace WR930
         private MenuStrip menuStrip1;
         private ToolStripMenuItem menuSystem;
         private ToolStripMenuItem menuMove;
+        private ToolStripMenuItem menuLed;
 
         public MainFrm()
         {
@@ -45,6 +46,7 @@ namespace WR930
             this.menuStrip1 = new MenuStrip();
             this.menuSystem = new ToolStripMenuItem();
             this.menuMove = new ToolStripMenuItem();
+            this.menuLed = new ToolStripMenuItem();
             this.panel2 = new Panel();
             this.pictureBox1 = new PictureBox();
             this.listView1 = new ListView();
@@ -55,11 +57,13 @@ namespace WR930
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.menuSystem });
-            this.menuSystem.DropDownItems.AddRange(new ToolStripItem[] { this.menuMove });
+            this.menuSystem.DropDownItems.AddRange(new ToolStripItem[] { this.menuMove, this.menuLed });
             this.menuSystem.Text = "系统";
             this.menuMove.CheckOnClick = true;
             this.menuMove.Text = "移动图标";
             this.menuMove.Click += new EventHandler(this.menuMove_Click);
+            this.menuLed.Text = "LED屏管理";
+            this.menuLed.Click += new EventHandler(this.menuLed_Click);
             // 
             // panel2
             // 
@@ -108,6 +112,7 @@ namespace WR930
                 this.Text = "WR930 IP Intercom and Paging System";
                 menuSystem.Text = "System";
                 menuMove.Text = "Move icons";
+                menuLed.Text = "LED signs";
                 string[] strColumns = { "ID", "Number", "IP", "State" };
                 for (int i = 0; i < strColumns.Length; i++)
                     listView1.Columns[i].Text = strColumns[i];
@@ -202,6 +207,11 @@ namespace WR930
         private void menuMove_Click(object sender, EventArgs e)
         {
             bMoveEnable = menuMove.Checked;
+        }
+
+        private void menuLed_Click(object sender, EventArgs e)
+        {
+            new LED.frmLedManage().Show();
         }
     }
 }
