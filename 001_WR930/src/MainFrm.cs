@@ -34,6 +34,8 @@ namespace WR930
         private ToolStripMenuItem menuSystem;
         private ToolStripMenuItem menuMove;
         private ToolStripMenuItem menuLed;
+        private ToolStripMenuItem menuGroup;
+        private ToolStripMenuItem menuSetting;
 
         public MainFrm()
         {
@@ -47,6 +49,8 @@ namespace WR930
             this.menuSystem = new ToolStripMenuItem();
             this.menuMove = new ToolStripMenuItem();
             this.menuLed = new ToolStripMenuItem();
+            this.menuGroup = new ToolStripMenuItem();
+            this.menuSetting = new ToolStripMenuItem();
             this.panel2 = new Panel();
             this.pictureBox1 = new PictureBox();
             this.listView1 = new ListView();
@@ -57,13 +61,17 @@ namespace WR930
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.menuSystem });
-            this.menuSystem.DropDownItems.AddRange(new ToolStripItem[] { this.menuMove, this.menuLed });
+            this.menuSystem.DropDownItems.AddRange(new ToolStripItem[] { this.menuMove, this.menuGroup, this.menuSetting, this.menuLed });
             this.menuSystem.Text = "系统";
             this.menuMove.CheckOnClick = true;
             this.menuMove.Text = "移动图标";
             this.menuMove.Click += new EventHandler(this.menuMove_Click);
             this.menuLed.Text = "LED屏管理";
             this.menuLed.Click += new EventHandler(this.menuLed_Click);
+            this.menuGroup.Text = "选择分组";
+            this.menuGroup.Click += new EventHandler(this.menuGroup_Click);
+            this.menuSetting.Text = "系统设置";
+            this.menuSetting.Click += new EventHandler(this.menuSetting_Click);
             // 
             // panel2
             // 
@@ -113,6 +121,8 @@ namespace WR930
                 menuSystem.Text = "System";
                 menuMove.Text = "Move icons";
                 menuLed.Text = "LED signs";
+                menuGroup.Text = "Select group";
+                menuSetting.Text = "Settings";
                 string[] strColumns = { "ID", "Number", "IP", "State" };
                 for (int i = 0; i < strColumns.Length; i++)
                     listView1.Columns[i].Text = strColumns[i];
@@ -212,6 +222,19 @@ namespace WR930
         private void menuLed_Click(object sender, EventArgs e)
         {
             new LED.frmLedManage().Show();
+        }
+
+        private void menuGroup_Click(object sender, EventArgs e)
+        {
+            SelectGroup dlg = new SelectGroup();
+            dlg.mainfrm = this;
+            if (dlg.ShowDialog() == DialogResult.OK && dlg.nGroupID >= 0)
+                ShowDeviceList(dlg.nGroupID);
+        }
+
+        private void menuSetting_Click(object sender, EventArgs e)
+        {
+            new frmSysSetting(this).ShowDialog();
         }
     }
 }
