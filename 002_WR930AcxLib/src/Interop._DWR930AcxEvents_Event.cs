@@ -16,6 +16,7 @@ namespace WR930AcxLib
         /// <summary>
         /// Unadvises every sink helper's cookie, then releases the connection point.
         /// </summary>
+#pragma warning disable 465 // Dispose calls it by this name.
         public void Finalize()
         {
             try
@@ -32,5 +33,6 @@ namespace WR930AcxLib
             }
             this.m_ConnectionPoint = null;
         }
+#pragma warning restore 465
     }
 }

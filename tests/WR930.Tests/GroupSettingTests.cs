@@ -45,7 +45,7 @@ namespace WR930.Tests
                 using (SelectGroup dlg = new SelectGroup())
                 {
                     Assert.Equal("Select group", dlg.Text);
-                    Assert.Equal("Cancel", dlg.CancelButton is Button ? ((Button)dlg.CancelButton).Text : null);
+                    Assert.Equal("Cancel", ((Button)dlg.CancelButton).Text);
                     Assert.Equal(new Size(260, 300), dlg.treeView1.Size);
                 }
             }
