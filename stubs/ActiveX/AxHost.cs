@@ -56,17 +56,12 @@ namespace System.Windows.Forms
         {
             public ClsidAttribute(string clsid)
             {
-                Value = clsid;
             }
-
-            public string Value { get; private set; }
         }
 
         public enum ActiveXInvokeKind
         {
-            MethodInvoke,
-            PropertyGet,
-            PropertySet
+            MethodInvoke
         }
 
         public class InvalidActiveXStateException : Exception

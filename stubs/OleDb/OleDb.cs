@@ -41,8 +41,6 @@ namespace System.Data.OleDb
         public OleDbConnection Connection;
         public OleDbParameterCollection Parameters = new OleDbParameterCollection();
 
-        public OleDbCommand() { }
-
         public OleDbCommand(string sql, OleDbConnection connection)
         {
             CommandText = sql;
