@@ -38,7 +38,7 @@ namespace System.Windows.Forms
             base.OnHandleCreated(e);
             foreach (Type type in GetType().Assembly.GetTypes())
             {
-                if (type.IsClass && !type.IsImport && type.GUID == clsid)
+                if (type.IsClass && type.GUID == clsid)
                     instance = Activator.CreateInstance(type);
             }
             AttachInterfaces();
