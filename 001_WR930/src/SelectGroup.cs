@@ -74,7 +74,9 @@ namespace WR930
         }
         catch (Exception ex)
         {
-          myReader.Close();
+          // The reader is null when the query itself failed.
+          if (myReader != null)
+            myReader.Close();
           cmdExec.Dispose();
           objConn.Close();
           MessageBox.Show(ex.Message);

@@ -137,6 +137,9 @@ namespace WR930
             {
                 beginmove = true;
                 mousePos = new Point(e.X, e.Y);
+                // A release without a move saves the icon where it stands.
+                nXTemp = this.Location.X;
+                nYTemp = this.Location.Y;
             }
         }
 

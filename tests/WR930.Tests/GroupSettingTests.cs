@@ -37,6 +37,19 @@ namespace WR930.Tests
         }
 
         [Fact]
+        public void FailedGroupQueryShowsTheErrorAndLeavesTheRoot()
+        {
+            using (MainFrm frm = Helpers.StartMainFrm())
+            using (SelectGroup dlg = new SelectGroup())
+            {
+                Helpers.Sql("alter table tblGroup rename to tblOldGroup");
+                dlg.mainfrm = frm;
+                Assert.Contains("tblGroup", Helpers.CloseMessageBoxes(dlg.Show).Single());
+                Assert.Empty(dlg.treeView1.Nodes[0].Nodes);
+            }
+        }
+
+        [Fact]
         public void EnglishSettingGivesTheGroupPickerEnglishTexts()
         {
             Helpers.WriteSetting("english", "true");

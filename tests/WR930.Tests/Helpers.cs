@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -55,8 +58,31 @@ namespace WR930.Tests
 
         public static void Raise(Control control, string strEvent, EventArgs e)
         {
-            typeof(Control).GetMethod("On" + strEvent, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            typeof(Control).GetMethod("On" + strEvent, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Runs the action, closes each message box that it shows and returns their texts.
+        /// </summary>
+        public static List<string> CloseMessageBoxes(Action action)
+        {
+            List<string> listText = new List<string>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        listText.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return listText;
         }
 
         [DllImport("libc")] static extern int dup(int fd);

@@ -58,6 +58,32 @@ namespace WR930.Tests
         }
 
         [Fact]
+        public void TypedRunSpeedIsSavedAndShownAgain()
+        {
+            string strFile = Path.Combine(Helpers.Dir, "Data", "LedInfo.xml");
+            string strBefore = File.ReadAllText(strFile);
+            try
+            {
+                using (frmLedManage frm = new frmLedManage())
+                {
+                    frm.Show();
+                    TreeView tvLed = (TreeView)frm.Controls.Find("tvLed", true)[0];
+                    ComboBox cmbRunSpeed = (ComboBox)frm.Controls.Find("cmbRunSpeed", true)[0];
+                    tvLed.SelectedNode = tvLed.Nodes[0].Nodes[0];
+                    cmbRunSpeed.Text = "12";
+                    Helpers.CloseMessageBoxes(((Button)frm.Controls.Find("btnSaveLed", true)[0]).PerformClick);
+                    tvLed.SelectedNode = tvLed.Nodes[0];
+                    tvLed.SelectedNode = tvLed.Nodes[0].Nodes[0];
+                    Assert.Equal("12", cmbRunSpeed.Text);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(strFile, strBefore);
+            }
+        }
+
+        [Fact]
         public void AddSaveRenameAndDeleteWriteTheFileAtOnce()
         {
             string strFile = NewLedFile("");

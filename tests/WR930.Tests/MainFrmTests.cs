@@ -97,6 +97,11 @@ namespace WR930.Tests
                 Assert.Equal(new Point(300, 160), icon.Location);
 
                 frm.bMoveEnable = true;
+                // A click without a move leaves the saved position as it was.
+                Helpers.Raise(icon, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Helpers.Raise(icon, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal("300,160", Helpers.Sql("select posX || ',' || posY from tblDevice where deviceNum='8002'"));
+
                 Helpers.Raise(icon, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Helpers.Raise(icon, "MouseMove", new MouseEventArgs(MouseButtons.Left, 0, 25, 45, 0));
                 Helpers.Raise(icon, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 25, 45, 0));

@@ -114,11 +114,12 @@ namespace WR930.LED
         private void showLedInfoToControl(General.Struct_C.LedInfo_T ledInfo_T)
         {
             edtLedIP.Text = ledInfo_T.IP;
-            // Stored values must fit the controls: port 0–100000, run speed index up to 7, show
-            // type index up to 2, delay 0–19. A value outside these throws on assignment.
+            // Stored values must fit the controls: port 0–100000, show type index up to 2, delay
+            // 0–19. A value outside these throws on assignment. The run speed is saved from the
+            // text, so it is shown as text; a listed number selects its item.
             numLedPort.Value = ledInfo_T.Port;
             edtLedTxt.Text = ledInfo_T.ShowTxt;
-            cmbRunSpeed.SelectedIndex = ledInfo_T.RunSpeed;
+            cmbRunSpeed.Text = ledInfo_T.RunSpeed.ToString();
             cmbShowType.SelectedIndex = ledInfo_T.ShowType;
             numDelayTime.Value = ledInfo_T.DelayTime;
             cbxIsFlash.Checked = ledInfo_T.IsFlash;
