@@ -226,15 +226,18 @@ namespace WR930
 
         private void menuGroup_Click(object sender, EventArgs e)
         {
-            SelectGroup dlg = new SelectGroup();
-            dlg.mainfrm = this;
-            if (dlg.ShowDialog() == DialogResult.OK && dlg.nGroupID >= 0)
-                ShowDeviceList(dlg.nGroupID);
+            using (SelectGroup dlg = new SelectGroup())
+            {
+                dlg.mainfrm = this;
+                if (dlg.ShowDialog() == DialogResult.OK && dlg.nGroupID >= 0)
+                    ShowDeviceList(dlg.nGroupID);
+            }
         }
 
         private void menuSetting_Click(object sender, EventArgs e)
         {
-            new frmSysSetting(this).ShowDialog();
+            using (frmSysSetting dlg = new frmSysSetting(this))
+                dlg.ShowDialog();
         }
     }
 }

@@ -33,32 +33,37 @@ namespace WR930.General
             FileStream fs = new FileStream(System.Windows.Forms.Application.StartupPath + "\\" + strFile, FileMode.Open, FileAccess.Read);
             StreamReader sr = new StreamReader(fs, Encoding.Default);
 
-            sr.BaseStream.Seek(0, SeekOrigin.Begin);
-            string tmp = sr.ReadLine();
-
-            while (tmp != null)
+            try
             {
-                int num = tmp.IndexOf('=');
-                // Lines with no '=' or starting with '=' are skipped. The text after the first '='
-                // is kept whole, so it may contain '='.
-                if (num > 0)
+                sr.BaseStream.Seek(0, SeekOrigin.Begin);
+                string tmp = sr.ReadLine();
+
+                while (tmp != null)
                 {
-                    string tmpday = tmp.Substring(0, num);
-                    if (re.IsMatch(tmpday))
+                    int num = tmp.IndexOf('=');
+                    // Lines with no '=' or starting with '=' are skipped. The text after the first '='
+                    // is kept whole, so it may contain '='.
+                    if (num > 0)
                     {
-                        ErrorData data = new ErrorData();
-                        // Digits beyond the int range pass the regex but make Parse throw.
-                        data.nID = Int32.Parse(tmp.Substring(0, num));
-                        data.strError = tmp.Substring(num + 1, tmp.Length - num - 1);
-                        listError.Add(data);
+                        string tmpday = tmp.Substring(0, num);
+                        if (re.IsMatch(tmpday))
+                        {
+                            ErrorData data = new ErrorData();
+                            // Digits beyond the int range pass the regex but make Parse throw.
+                            data.nID = Int32.Parse(tmp.Substring(0, num));
+                            data.strError = tmp.Substring(num + 1, tmp.Length - num - 1);
+                            listError.Add(data);
+                        }
                     }
+
+                    tmp = sr.ReadLine();
                 }
-
-                tmp = sr.ReadLine();
             }
-
-            sr.Close();
-            fs.Close();
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
         }
 

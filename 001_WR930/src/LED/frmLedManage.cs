@@ -88,6 +88,7 @@ namespace WR930.LED
                     MessageBox.Show("增加失败，请检查！");
                 }
             }
+            nameDlg.Dispose();
 
         }
 
@@ -220,6 +221,7 @@ namespace WR930.LED
                     MessageBox.Show("修改led屏名称失败，请检查！");
                 }
             }
+            nameDlg.Dispose();
 
         }
 

@@ -68,6 +68,7 @@ namespace WR930.SysSetting
       }
       catch (Exception ex)
       {
+        objConn.Close();
         MessageBox.Show(ex.ToString());
       }
     }
@@ -80,8 +81,8 @@ namespace WR930.SysSetting
       strServerIP = serverip.Trim();
       strDomainIP = domain.Trim();
 
-      string safeDomain = domain.Replace("'", "''");
-      string safeServer = serverip.Replace("'", "''");
+      string safeDomain = strDomainIP.Replace("'", "''");
+      string safeServer = strServerIP.Replace("'", "''");
       // Quotes are doubled above so input cannot end the literal. With no WHERE every row changes,
       // and SipIP and FtpIP take the server address.
       string strSql = "Update tblSystem set domainIP='" + safeDomain + "',ServerIP='" + safeServer + "',SipIP='" + safeServer + "',FtpIP='" + safeServer + "'";

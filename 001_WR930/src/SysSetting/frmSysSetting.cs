@@ -87,10 +87,12 @@ namespace WR930.SysSetting
 
         private void btnMap_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "Images|*.png;*.jpg;*.bmp;*.gif";
-            if (dlg.ShowDialog() == DialogResult.OK)
-                edtMap.Text = dlg.FileName;
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "Images|*.png;*.jpg;*.bmp;*.gif";
+                if (dlg.ShowDialog() == DialogResult.OK)
+                    edtMap.Text = dlg.FileName;
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
