@@ -9,7 +9,7 @@ namespace WR930
     public class ucDevice : UserControl
     {
 
-        [DllImport("User32.dll ", EntryPoint = "ShowWindow", CharSet = CharSet.Auto)]
+        [DllImport("User32.dll", EntryPoint = "ShowWindow", CharSet = CharSet.Auto)]
         public static extern int ShowWindow(IntPtr hWnd, short cmdShow);
 
         [DllImport("WR930ServerLib.dll", CharSet = CharSet.Ansi, EntryPoint = "WR930_CallDevice")]
@@ -262,7 +262,7 @@ namespace WR930
             p.X += nWidth;
             p.Y += nWidth;
             mainfrm.tips.SetLabel(parentDeviceInfo.strDeviceID, parentDeviceInfo.strIP,
-                parentDeviceInfo.strShowState, (parentDeviceInfo.nPlayVolume).ToString());
+                parentDeviceInfo.strShowState, parentDeviceInfo.nPlayVolume.ToString());
             //如果信息提示框显示不下则显示在鼠标移到处的左上方
             if (p.X + mainfrm.tips.Width > mainfrm.panel2.PointToScreen(new Point(0, 0)).X + mainfrm.panel2.ClientSize.Width)
             {
@@ -317,11 +317,8 @@ namespace WR930
         /// <param name="strCallType">呼叫类型</param>
         private void CallDevice(string strCallType)
         {
-            string strDevInfo = parentDeviceInfo.strDeviceID + ","
-                + parentDeviceInfo.strDeviceNum + "@" + mainfrm.sysParas.strSipIP + "," + strCallType;
-
             //发起呼叫
-            int n = WR930_CallDevice(parentDeviceInfo.strDeviceID,
+            WR930_CallDevice(parentDeviceInfo.strDeviceID,
                 parentDeviceInfo.strDeviceNum + "@" + mainfrm.sysParas.strSipIP, strCallType, "");
 
             // Only the first list entry whose number equals the id given to InitDevice is updated.
@@ -335,17 +332,17 @@ namespace WR930
                     if (strCallType == "Call")
                     {
                         info.nCallState = 1;
-                        WR_UpDeviceState("30000001", info.strDeviceNum, 0, 1);
+                        WR_UpDeviceState(mainfrm.sysParas.strServerID, info.strDeviceNum, 0, 1);
                     }
                     else if (strCallType == "Scout")
                     {
                         info.nCallState = 3;
-                        WR_UpDeviceState("30000001", info.strDeviceNum, 2, 1);
+                        WR_UpDeviceState(mainfrm.sysParas.strServerID, info.strDeviceNum, 2, 1);
                     }
                     else if (strCallType == "Listen")
                     {
                         info.nCallState = 4;
-                        WR_UpDeviceState("30000001", info.strDeviceNum, 3, 1);
+                        WR_UpDeviceState(mainfrm.sysParas.strServerID, info.strDeviceNum, 3, 1);
                     }
                     mainfrm.str_CallingDevNum = this.deviceID;
                     mainfrm.b_calling = true;
