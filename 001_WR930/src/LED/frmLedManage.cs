@@ -179,9 +179,7 @@ namespace WR930.LED
             if (ledNd.ImageIndex != 1)
                 return;
 
-            General.Struct_C.LedInfo_T ledInfo_T;
-            ledInfo_T = new General.Struct_C.LedInfo_T();
-            ledInfo_T = getLedInfoFromControl();
+            General.Struct_C.LedInfo_T ledInfo_T = getLedInfoFromControl();
 
             // The record is saved under the node's current name.
             bool ret = ledXml.updLedND(ledNd.Text.Trim(), ledInfo_T);
@@ -241,7 +239,7 @@ namespace WR930.LED
             {
                 // The node is removed only after the delete in the file succeeds.
                 bool ret = ledXml.delLedND(ledName);
-                if (ret == true)
+                if (ret)
                 {
                     ledNd.Remove();
                     MessageBox.Show("删除该LEd屏成功！");
@@ -261,9 +259,7 @@ namespace WR930.LED
         /// </summary>
         private void btnSendLedTxt_Click(object sender, EventArgs e)
         {
-            General.Struct_C.LedInfo_T ledInfo_T;
-            ledInfo_T = new General.Struct_C.LedInfo_T();
-            ledInfo_T = getLedInfoFromControl();
+            General.Struct_C.LedInfo_T ledInfo_T = getLedInfoFromControl();
 
             // The library returns 0 for success; any other value counts as failure.
             int rt = LedDll_C.SendDataFrame(ledInfo_T.IP, ledInfo_T.Port, ledInfo_T.ShowTxt, ledInfo_T.RunSpeed,

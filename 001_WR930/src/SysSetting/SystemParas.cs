@@ -45,8 +45,7 @@ namespace WR930.SysSetting
           //图片生成
           if (myReader["bkMap"] != System.DBNull.Value)
           {
-            byte[] imgFile;
-            imgFile = (byte[])myReader["bkMap"];
+            byte[] imgFile = (byte[])myReader["bkMap"];
             if (imgFile.Length > 0)
             {
               // GDI+ needs the stream open while the image lives, so it is not disposed. imageBk
@@ -86,9 +85,7 @@ namespace WR930.SysSetting
       // Quotes are doubled above so input cannot end the literal. With no WHERE every row changes,
       // and SipIP and FtpIP take the server address.
       string strSql = "Update tblSystem set domainIP='" + safeDomain + "',ServerIP='" + safeServer + "',SipIP='" + safeServer + "',FtpIP='" + safeServer + "'";
-      int result = DA.ExecuteNonQuery(strSql);
-
-      return result;
+      return DA.ExecuteNonQuery(strSql);
     }
 
 
