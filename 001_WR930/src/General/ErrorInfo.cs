@@ -45,12 +45,12 @@ namespace WR930.General
                     // is kept whole, so it may contain '='.
                     if (num > 0)
                     {
-                        string tmpday = tmp.Substring(0, num);
-                        if (re.IsMatch(tmpday))
+                        string strID = tmp.Substring(0, num);
+                        if (re.IsMatch(strID))
                         {
                             ErrorData data = new ErrorData();
                             // Digits beyond the int range pass the regex but make Parse throw.
-                            data.nID = Int32.Parse(tmp.Substring(0, num));
+                            data.nID = Int32.Parse(strID);
                             data.strError = tmp.Substring(num + 1, tmp.Length - num - 1);
                             listError.Add(data);
                         }

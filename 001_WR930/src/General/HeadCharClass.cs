@@ -26,8 +26,7 @@ namespace WR930.General
         {
             // chrStr must not be null. Non-Chinese characters pass through unchanged; each Chinese
             // one becomes one initial or nothing.
-            string ch, chrtemp;
-            ch = string.Empty;
+            string ch = string.Empty;
 
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding("gb2312");
             for (int i = 0; i < chrStr.Length; i++)
@@ -43,15 +42,11 @@ namespace WR930.General
                 if (btChr.Length < 2)
                     continue;
 
-                // Subtracting 160 turns each byte into a row or position number, and the hex text
-                // round trip leaves the value unchanged. Bytes 0xB0 0xA1 give 16 and 1, so iChr =
-                // 1601, which maps to "A".
-                string hexStr1 = Convert.ToString(btChr[0] - 160, 16);
-                string hexStr2 = Convert.ToString(btChr[1] - 160, 16);
-                int iChr = Convert.ToInt32(hexStr1, 16) * 100 + Convert.ToInt32(hexStr2, 16);
+                // Subtracting 160 turns each byte into a row or position number. Bytes 0xB0 0xA1
+                // give 16 and 1, so iChr = 1601, which maps to "A".
+                int iChr = (btChr[0] - 160) * 100 + (btChr[1] - 160);
 
-                chrtemp = FirstLetter(iChr);
-                ch += chrtemp;
+                ch += FirstLetter(iChr);
             }
 
             return ch;
