@@ -97,7 +97,7 @@ namespace WR930.SysSetting
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int n = mainfrm.sysParas.UpdateIP(edtServerIP.Text.Trim(), edtDomain.Text.Trim());
+            int n = mainfrm.sysParas.UpdateIP(edtServerIP.Text, edtDomain.Text);
             if (edtMap.Text.Trim() != "")
             {
                 mainfrm.sysParas.UpdateImage(edtMap.Text.Trim());
